@@ -16,6 +16,29 @@ namespace AlsaRix
 {
     public partial class Form1 : Form
     {
+        public Form1()
+        {
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// Designer-built layout; handler names wired here must match methods elsewhere in Form1,
         /// or the build fails.
@@ -2341,6 +2364,369 @@ namespace AlsaRix
             this.ResumeLayout(false);
             this.PerformLayout();
 
+        }
+
+        private System.Windows.Forms.TabControl MainTabControl;
+        private System.Windows.Forms.TabPage PageTab;
+        private System.Windows.Forms.GroupBox groupBox2;
+        private System.Windows.Forms.Button RestartButton;
+        private System.Windows.Forms.Button SetValuesButton;
+        private System.Windows.Forms.Button ScanButton;
+        private System.Windows.Forms.Label PercentLabel;
+        private System.Windows.Forms.Label AnalysisLAbel;
+        private System.Windows.Forms.ProgressBar AnalysisBar;
+        private System.Windows.Forms.RadioButton radioLETTER;
+        private System.Windows.Forms.RadioButton radioA4;
+        private System.Windows.Forms.RichTextBox richTextBox1;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Button WriteButton;
+        private System.Windows.Forms.Button ReadButton;
+        private System.Windows.Forms.Label EndorserLabel;
+        private System.Windows.Forms.TextBox EndorserBox;
+        private System.Windows.Forms.Label ImprinterLabel;
+        private System.Windows.Forms.TextBox ImprinterBox;
+        private System.Windows.Forms.Label SpeedLabel;
+        private System.Windows.Forms.TextBox SpeedBox;
+        private System.Windows.Forms.Label BackYLabel;
+        private System.Windows.Forms.TextBox BackYBox;
+        private System.Windows.Forms.Label BackXLabel;
+        private System.Windows.Forms.TextBox BackXBox;
+        private System.Windows.Forms.Label FrontYLabel;
+        private System.Windows.Forms.TextBox FrontYBox;
+        private System.Windows.Forms.Label FrontXLabel;
+        private System.Windows.Forms.TextBox FrontXBox;
+        private System.Windows.Forms.TabPage OptionsTab;
+        private System.Windows.Forms.GroupBox groupBox4;
+        private System.Windows.Forms.Button ClearCounterButton;
+        private System.Windows.Forms.Button ClearTempButton;
+        private System.Windows.Forms.TextBox tOptionID;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label lLScans;
+        private System.Windows.Forms.Label lOTime;
+        private System.Windows.Forms.Label lRScans;
+        private System.Windows.Forms.Label lRDays;
+        private System.Windows.Forms.Button ReadOptionButton;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.DataGridView dataGridView1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn TypeColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CurrentColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PermannetColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn TemporaryColumn;
+        private System.Windows.Forms.Button SetCodeButton;
+        private System.Windows.Forms.TextBox SetCodeText;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.TabPage AllSettings;
+        private System.Windows.Forms.TabControl SettingsTabControl;
+        private System.Windows.Forms.TabPage ID_Board_Tab1;
+        private System.Windows.Forms.CheckBox CloneBox;
+        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button SaveSettingsButton;
+        private System.Windows.Forms.RichTextBox richTextBox2;
+        private System.Windows.Forms.TabPage E_Box_Tab;
+        private System.Windows.Forms.ProgressBar EBoxProgress;
+        private System.Windows.Forms.Button IccGammaLoadButton;
+        private System.Windows.Forms.Button IccGammaSaveButton;
+        private System.Windows.Forms.RichTextBox richTextBox3;
+        private System.Windows.Forms.TabPage Display_Tab;
+        private System.Windows.Forms.ProgressBar DisplayProgress;
+        private System.Windows.Forms.Button LoadDisplaySettingsButton;
+        private System.Windows.Forms.Button SaveDisplaySettingsButton;
+        private System.Windows.Forms.RichTextBox richTextBox4;
+        private System.Windows.Forms.TabPage TestScanTab;
+        private System.Windows.Forms.TextBox PathTextBox;
+        private System.Windows.Forms.Button PathButton;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.PictureBox FrontPictureBox;
+        private System.Windows.Forms.PictureBox BackPictureBox;
+        private System.Windows.Forms.Button TestScanButton;
+        private System.Windows.Forms.TabPage SpeedTab;
+        private System.Windows.Forms.GroupBox groupBox3;
+        private System.Windows.Forms.Label Laufzeit;
+        private System.Windows.Forms.Label SizeLabel;
+        private System.Windows.Forms.Button FileSelectButton;
+        private System.Windows.Forms.TextBox WriteFileName;
+        private System.Windows.Forms.CheckBox WriteFileBox;
+        private System.Windows.Forms.TextBox AverageSpeedBox;
+        private System.Windows.Forms.TextBox SpeedTextBox;
+        private System.Windows.Forms.Button SpeedButton;
+        private System.Windows.Forms.TabPage SensorTab;
+        private System.Windows.Forms.GroupBox StapleGroupBox;
+        private System.Windows.Forms.Panel Staple4panel;
+        private System.Windows.Forms.Panel Staple2panel;
+        private System.Windows.Forms.TextBox Staple4Box;
+        private System.Windows.Forms.TextBox Staple2Box;
+        private System.Windows.Forms.Panel Staple3panel;
+        private System.Windows.Forms.TextBox Staple3Box;
+        private System.Windows.Forms.Panel Staple1panel;
+        private System.Windows.Forms.TextBox Staple1Box;
+        private System.Windows.Forms.GroupBox groupBox7;
+        private System.Windows.Forms.Label USonlabel;
+        private System.Windows.Forms.Label USofflabel;
+        private System.Windows.Forms.Label usrightlabel;
+        private System.Windows.Forms.Label USmidlabel;
+        private System.Windows.Forms.Label USleftlabel;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.Label PatchLeftLabel;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.TextBox PatchLeft;
+        private System.Windows.Forms.TextBox US1off;
+        private System.Windows.Forms.Label LEDlabel;
+        private System.Windows.Forms.TextBox LEDbox;
+        private System.Windows.Forms.TextBox PatchMiddle;
+        private System.Windows.Forms.TextBox US1on;
+        private System.Windows.Forms.TextBox US12off;
+        private System.Windows.Forms.TextBox US12on;
+        private System.Windows.Forms.TextBox US2off;
+        private System.Windows.Forms.TextBox US2on;
+        private System.Windows.Forms.TextBox US23off;
+        private System.Windows.Forms.TextBox US23on;
+        private System.Windows.Forms.TextBox US3off;
+        private System.Windows.Forms.TextBox US3on;
+        private System.Windows.Forms.Label USlabel;
+        private System.Windows.Forms.Button SensorButton;
+        private System.Windows.Forms.GroupBox groupBox5;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.Panel PAPERpanel;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.Panel CASEBACKpanel;
+        private System.Windows.Forms.Panel CASEFRONTpanel;
+        private System.Windows.Forms.Panel S34panel;
+        private System.Windows.Forms.Panel S33panel;
+        private System.Windows.Forms.Panel S32panel;
+        private System.Windows.Forms.Panel S31panel;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.Panel S26panel;
+        private System.Windows.Forms.Panel S16panel;
+        private System.Windows.Forms.Panel S25panel;
+        private System.Windows.Forms.Panel S15panel;
+        private System.Windows.Forms.Panel S24panel;
+        private System.Windows.Forms.Panel S14panel;
+        private System.Windows.Forms.Panel S23panel;
+        private System.Windows.Forms.Panel S13panel;
+        private System.Windows.Forms.Panel S22panel;
+        private System.Windows.Forms.Panel S12panel;
+        private System.Windows.Forms.Panel S21panel;
+        private System.Windows.Forms.Panel S11panel;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.GroupBox groupBox6;
+        private System.Windows.Forms.Label SEPAlabel;
+        private System.Windows.Forms.Panel SEPApanel;
+        private System.Windows.Forms.Label ROLLERlabel;
+        private System.Windows.Forms.Label STOPlabel;
+        private System.Windows.Forms.Panel ROLLERpanel;
+        private System.Windows.Forms.Panel STOPpanel;
+        private System.Windows.Forms.Label SWITCHESlabel;
+        private System.Windows.Forms.Label PAPER2Label;
+        private System.Windows.Forms.Panel PAPER2panel;
+        private System.Windows.Forms.Panel US23panel;
+        private System.Windows.Forms.Panel US12panel;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Panel PAPERSCNpanel;
+        private System.Windows.Forms.Panel PAPER1panel;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Panel MOVINGpanel;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.Panel LOWERpanel;
+        private System.Windows.Forms.Panel UPPERpanel;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.Panel US1panel;
+        private System.Windows.Forms.Panel US2panel;
+        private System.Windows.Forms.Panel US3panel;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.ToolStripStatusLabel ConnectedLabel;
+        private System.Windows.Forms.ToolStripProgressBar BootProgressBar;
+        private System.Windows.Forms.ToolStripSplitButton ResetScannerButton;
+        private System.Windows.Forms.Timer SpeedTimer;
+        private System.Windows.Forms.SaveFileDialog WriteFileDialog;
+        private System.Windows.Forms.Timer FileTimer;
+        private System.Windows.Forms.SaveFileDialog SaveSettingsDialog;
+        private System.Windows.Forms.OpenFileDialog LoadSettingsDialog;
+        private System.Windows.Forms.FolderBrowserDialog folderBrowserTestScan;
+        private System.Windows.Forms.Timer SensorTimer;
+        private System.Windows.Forms.ToolTip MyToolTip;
+
+        private void MainTabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void RestartButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void SetValuesButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ScanButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void WriteButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ReadButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ClearLifeTimeButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ClearTempButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ReadOptionButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void SetCodeButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void SetCodeText_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void SettingsTabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void LoadSettingsButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void SaveSettingsButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void IccGammaLoadButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void IccGammaSaveButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void LoadDisplaySettingsButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void SaveDisplaySettingsButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void PathButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void FrontPictureBox_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void FrontPictureBox_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void FrontPictureBox_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void FrontPictureBox_MouseMove(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void FrontPictureBox_MouseWheel(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void BackPictureBox_Paint(object sender, PaintEventArgs e)
+        {
+        }
+
+        private void BackPictureBox_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void BackPictureBox_MouseDown(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void BackPictureBox_MouseMove(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void BackPictureBox_MouseWheel(object sender, MouseEventArgs e)
+        {
+        }
+
+        private void TestScanButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void groupBox3_Leave(object sender, EventArgs e)
+        {
+        }
+
+        private void label14_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void SpeedButtonClick(object sender, EventArgs e)
+        {
+        }
+
+        private void SensorButton_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ResetScannerButton_ButtonClick(object sender, EventArgs e)
+        {
+        }
+
+        private void SpeedTimer_Tick(object sender, EventArgs e)
+        {
+        }
+
+        private void FileTimer_Tick(object sender, EventArgs e)
+        {
+        }
+
+        private void SensorTimer_Tick(object sender, EventArgs e)
+        {
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
         }
     }
 }
