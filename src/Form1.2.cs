@@ -39,6 +39,7 @@ namespace AlsaRix
                     CopyCal.XValue[1, i] = this.XValue[1, i];
                     CopyCal.YValue[0, i] = this.YValue[0, i];
                     CopyCal.YValue[1, i] = this.YValue[1, i];
+                    CopyCal.CSpeedValue[i] = this.CSpeedValue[i];
                     CopyCal.Varianz[i] = this.Varianz[i];
                 }
                 CopyCal.AverageCSpeed = this.AverageCSpeed;

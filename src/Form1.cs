@@ -19,6 +19,23 @@ namespace AlsaRix
         public Form1()
         {
             this.InitializeComponent();
+            this.BootTimer = new System.Windows.Forms.Timer(this.components);
+            this.BootTimer.Interval = 400;
+            this.BootTimer.Tick += delegate { this.BootProgressBar.PerformStep(); };
+            this.CalibrationBoxes = new TextBox[] { this.FrontXBox, this.FrontYBox, this.BackXBox, this.BackYBox, this.SpeedBox, this.ImprinterBox, this.EndorserBox };
+            this.SensorPanels = new Panel[]
+            {
+                this.S11panel, this.S12panel, this.S13panel, this.S14panel, this.S15panel, this.S16panel,
+                this.S21panel, this.S22panel, this.S23panel, this.S24panel, this.S25panel, this.S26panel,
+                this.S31panel, this.S32panel, this.S33panel, this.S34panel,
+                this.PAPERpanel, this.CASEFRONTpanel, this.CASEBACKpanel, this.PAPER1panel, this.PAPERSCNpanel, this.PAPER2panel,
+                this.MOVINGpanel, this.UPPERpanel, this.LOWERpanel, this.STOPpanel, this.ROLLERpanel, this.SEPApanel
+            };
+            this.UltrasonicPanels = new Panel[] { this.US1panel, this.US2panel, this.US3panel, this.US12panel, this.US23panel };
+            this.AnalogBoxes = new TextBox[] { this.US1on, this.US1off, this.US12on, this.US12off, this.US2on, this.US2off, this.US23on, this.US23off, this.US3on, this.US3off, this.LEDbox };
+            this.StoreProgress = new ProgressBar[] { null, this.EBoxProgress, this.DisplayProgress };
+            this.FrontView.DrawArea = this.FrontPictureBox;
+            this.BackView.DrawArea = this.BackPictureBox;
         }
 
         /// <summary>
@@ -2565,168 +2582,961 @@ namespace AlsaRix
         private System.Windows.Forms.Timer SensorTimer;
         private System.Windows.Forms.ToolTip MyToolTip;
 
-        private void MainTabControl_SelectedIndexChanged(object sender, EventArgs e)
-        {
-        }
+        private const int ScannerVendorID = 0x04B4;
+        private const int ScannerProductID = 0x1004;
 
-        private void RestartButton_Click(object sender, EventArgs e)
-        {
-        }
+        // the scanner's vendor requests; the direction tells a read from a write
+        private const byte ReqCalibration = 0x10;
+        private const byte ReqScan = 0x20;
+        private const byte ReqOptions = 0x30;
+        private const byte ReqOptionCode = 0x31;
+        private const byte ReqClearTemp = 0x32;
+        private const byte ReqClearCounter = 0x33;
+        private const byte ReqIdBoard = 0x40;
+        private const byte ReqIccGamma = 0x41;
+        private const byte ReqDisplay = 0x42;
+        private const byte ReqSpeedTest = 0x50;
+        private const byte ReqSensors = 0x60;
 
-        private void SetValuesButton_Click(object sender, EventArgs e)
-        {
-        }
+        private const int ImageHeader = 12;
+        private const byte SheetLevel = 128;
+        private const double SheetTop = 10;
+        private const double MaxSkew = 0.01;
+        private const double SizeTolerance = 2;
+        private const double MaxVarianz = 10;
+        private const int SpeedBlockSize = 65536;
+        private const double MegaByte = 1048576;
+        private const int StapleThreshold = 100;
+        private const int OptionBlockSize = 22 + 8 * 19;
+        private const int StoreBlockSize = 64;
+        private const int IdBoardBlocks = 4;
+        private const int IdentityLength = 12;
 
-        private void ScanButton_Click(object sender, EventArgs e)
+        private static readonly string[] BorderMessages =
         {
-        }
+            "",
+            "No sheet was found on the {0} side.",
+            "The sheet lies skewed on the {0} side: put it straight into the feeder.",
+            "The sheet's size on the {0} side doesn't match the size chosen."
+        };
+        private static readonly string[] StoreNames = { "ID-Board", "E-Box", "Display" };
+        private static readonly byte[] StoreRequests = { ReqIdBoard, ReqIccGamma, ReqDisplay };
+        private static readonly Color[] UltrasonicColors = { Color.LimeGreen, Color.Yellow, Color.Orange, Color.Red };
 
-        private void WriteButton_Click(object sender, EventArgs e)
-        {
-        }
+        private USBDeviceList UsbDevices;
+        private CyUSBDevice Scanner;
+        private System.Windows.Forms.Timer BootTimer;
+        private TextBox[] CalibrationBoxes;
+        private Panel[] SensorPanels;
+        private Panel[] UltrasonicPanels;
+        private TextBox[] AnalogBoxes;
+        private ProgressBar[] StoreProgress;
+        private TAutoCal AutoCal = new TAutoCal();
+        private ViewSection FrontView;
+        private ViewSection BackView;
+        private Point DragPoint;
+        private Thread SpeedThread;
+        private volatile bool SpeedRunning;
+        private long SpeedBytes;
+        private long SpeedLastBytes;
+        private double SpeedLastSeconds;
+        private System.Diagnostics.Stopwatch SpeedWatch;
+        private FileStream SpeedFile;
 
-        private void ReadButton_Click(object sender, EventArgs e)
+        /// <summary>
+        /// An .xse file: one of the scanner's settings stores, written and read with XmlSerializer.
+        /// </summary>
+        public class SettingsFile
         {
-        }
-
-        private void ClearLifeTimeButton_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void ClearTempButton_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void ReadOptionButton_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void SetCodeButton_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void SetCodeText_TextChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void SettingsTabControl_SelectedIndexChanged(object sender, EventArgs e)
-        {
-        }
-
-        private void LoadSettingsButton_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void SaveSettingsButton_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void IccGammaLoadButton_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void IccGammaSaveButton_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void LoadDisplaySettingsButton_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void SaveDisplaySettingsButton_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void PathButton_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void FrontPictureBox_Paint(object sender, PaintEventArgs e)
-        {
-        }
-
-        private void FrontPictureBox_MouseDoubleClick(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void FrontPictureBox_MouseDown(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void FrontPictureBox_MouseMove(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void FrontPictureBox_MouseWheel(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void BackPictureBox_Paint(object sender, PaintEventArgs e)
-        {
-        }
-
-        private void BackPictureBox_MouseDoubleClick(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void BackPictureBox_MouseDown(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void BackPictureBox_MouseMove(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void BackPictureBox_MouseWheel(object sender, MouseEventArgs e)
-        {
-        }
-
-        private void TestScanButton_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void groupBox3_Leave(object sender, EventArgs e)
-        {
-        }
-
-        private void label14_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void button2_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void SpeedButtonClick(object sender, EventArgs e)
-        {
-        }
-
-        private void SensorButton_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void ResetScannerButton_ButtonClick(object sender, EventArgs e)
-        {
-        }
-
-        private void SpeedTimer_Tick(object sender, EventArgs e)
-        {
-        }
-
-        private void FileTimer_Tick(object sender, EventArgs e)
-        {
-        }
-
-        private void SensorTimer_Tick(object sender, EventArgs e)
-        {
-        }
-
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
-        {
+            public string Store;
+            public byte[] Data;
         }
 
         private void Form1_Load(object sender, EventArgs e)
         {
+            this.UsbDevices = new USBDeviceList(CyConst.DEVICES_CYUSB);
+            this.UsbDevices.DeviceAttached += this.UsbDevices_Changed;
+            this.UsbDevices.DeviceRemoved += this.UsbDevices_Changed;
+            this.FindScanner();
+        }
+
+        private void UsbDevices_Changed(object sender, EventArgs e)
+        {
+            this.FindScanner();
+        }
+
+        private void FindScanner()
+        {
+            this.Scanner = this.UsbDevices[ScannerVendorID, ScannerProductID] as CyUSBDevice;
+            this.ConnectedLabel.Text = this.Scanner == null ? "not connected" : "connected";
+            this.ResetScannerButton.Visible = this.Scanner != null;
+            if (this.Scanner != null)
+            {
+                this.BootTimer.Stop();
+                this.BootProgressBar.Visible = false;
+            }
+        }
+
+        private bool ScannerConnected()
+        {
+            if (this.Scanner == null)
+            {
+                MessageBox.Show("No scanner is connected.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            return this.Scanner != null;
+        }
+
+        /// <summary>
+        /// Sends one vendor request over the scanner's control endpoint; Buffer holds the data that goes to
+        /// the scanner, or takes the data that comes from it. Says so in a message where it fails.
+        /// </summary>
+        private bool VendorRequest(byte ReqCode, bool ToDevice, byte[] Buffer, ushort Value = 0, ushort Index = 0)
+        {
+            if (!this.ScannerConnected())
+            {
+                return false;
+            }
+            CyControlEndPoint Ept = this.Scanner.ControlEndPt;
+            Ept.Target = CyConst.TGT_DEVICE;
+            Ept.ReqType = CyConst.REQ_VENDOR;
+            Ept.Direction = ToDevice ? CyConst.DIR_TO_DEVICE : CyConst.DIR_FROM_DEVICE;
+            Ept.ReqCode = ReqCode;
+            Ept.Value = Value;
+            Ept.Index = Index;
+            int Len = Buffer.Length;
+            if (Ept.XferData(ref Buffer, ref Len) && Len == Buffer.Length)
+            {
+                return true;
+            }
+            MessageBox.Show("The scanner didn't answer the request.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return false;
+        }
+
+        /// <summary>
+        /// Fills Buffer from Offset on with what the scanner's bulk-in endpoint delivers; false where it
+        /// delivers less.
+        /// </summary>
+        private bool BulkRead(byte[] Buffer, int Offset)
+        {
+            CyUSBDevice Device = this.Scanner;
+            while (Device != null && Offset < Buffer.Length)
+            {
+                byte[] Part = new byte[Buffer.Length - Offset];
+                int Len = Part.Length;
+                if (!Device.BulkInEndPt.XferData(ref Part, ref Len) || Len == 0)
+                {
+                    return false;
+                }
+                Array.Copy(Part, 0, Buffer, Offset, Len);
+                Offset += Len;
+            }
+            return Device != null;
+        }
+
+        /// <summary>
+        /// Scans the sheet in the feeder and returns its front and back image, each a header of width, height
+        /// and resolution (dpi), 32 bits each, then 8-bit grey pixels row by row; null where the scan failed.
+        /// </summary>
+        private byte[][] Scan(EScanMode Mode)
+        {
+            if (!this.VendorRequest(ReqScan, true, new byte[0], (ushort)Mode))
+            {
+                return null;
+            }
+            byte[][] Sides = new byte[2][];
+            for (int Side = 0; Side < 2; Side++)
+            {
+                byte[] Header = new byte[ImageHeader];
+                if (this.BulkRead(Header, 0))
+                {
+                    Sides[Side] = new byte[ImageHeader + BitConverter.ToInt32(Header, 0) * BitConverter.ToInt32(Header, 4)];
+                    Header.CopyTo(Sides[Side], 0);
+                }
+                if (Sides[Side] == null || !this.BulkRead(Sides[Side], ImageHeader))
+                {
+                    MessageBox.Show("The scanner didn't deliver the scan.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return null;
+                }
+            }
+            return Sides;
+        }
+
+        private void ResetScannerButton_ButtonClick(object sender, EventArgs e)
+        {
+            this.StopSpeedTest();
+            this.StopSensors();
+            this.BootProgressBar.Value = 0;
+            this.BootProgressBar.Visible = true;
+            this.BootTimer.Start();
+            this.Scanner.Reset();
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.StopSpeedTest();
+            this.StopSensors();
+            this.BootTimer.Stop();
+            this.UsbDevices.Dispose();
+        }
+
+        private void MainTabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (this.MainTabControl.SelectedTab != this.SpeedTab)
+            {
+                this.StopSpeedTest();
+            }
+            if (this.MainTabControl.SelectedTab != this.SensorTab)
+            {
+                this.StopSensors();
+            }
+        }
+
+        /// <summary>
+        /// The seven calibration values in tenths: front X, front Y, back X, back Y (mm), speed (%), imprinter
+        /// and endorser (mm); null where the scanner didn't answer.
+        /// </summary>
+        private short[] ReadCalibration()
+        {
+            byte[] Buffer = new byte[14];
+            if (!this.VendorRequest(ReqCalibration, false, Buffer))
+            {
+                return null;
+            }
+            short[] Values = new short[7];
+            for (int i = 0; i < 7; i++)
+            {
+                Values[i] = BitConverter.ToInt16(Buffer, 2 * i);
+            }
+            return Values;
+        }
+
+        private void ShowCalibration(short[] Values)
+        {
+            for (int i = 0; i < 7; i++)
+            {
+                this.CalibrationBoxes[i].Text = (Values[i] / 10.0).ToString("0.0");
+            }
+        }
+
+        private bool WriteCalibration(short[] Values)
+        {
+            byte[] Buffer = new byte[14];
+            for (int i = 0; i < 7; i++)
+            {
+                BitConverter.GetBytes(Values[i]).CopyTo(Buffer, 2 * i);
+            }
+            if (!this.VendorRequest(ReqCalibration, true, Buffer))
+            {
+                return false;
+            }
+            this.ShowCalibration(Values);
+            return true;
+        }
+
+        private void ReadButton_Click(object sender, EventArgs e)
+        {
+            short[] Values = this.ReadCalibration();
+            if (Values != null)
+            {
+                this.ShowCalibration(Values);
+            }
+        }
+
+        private void WriteButton_Click(object sender, EventArgs e)
+        {
+            short[] Values = new short[7];
+            for (int i = 0; i < 7; i++)
+            {
+                double Value;
+                if (!double.TryParse(this.CalibrationBoxes[i].Text, out Value) || Math.Abs(Value) > short.MaxValue / 10.0)
+                {
+                    string Field = this.groupBox1.Controls[this.CalibrationBoxes[i].Name.Replace("Box", "Label")].Text;
+                    MessageBox.Show(Field + " must be a number.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                Values[i] = (short)Math.Round(Value * 10);
+            }
+            this.WriteCalibration(Values);
+        }
+
+        /// <summary>
+        /// Finds the sheet's edges against the dark background of one side's image. X and Y are the sheet's
+        /// offsets from where it should lie (horizontally in the middle, its top edge SheetTop mm down) in
+        /// tenths of mm, Speed how much longer than its nominal length it came out, in tenths of %.
+        /// </summary>
+        private EBorderResult FindBorder(byte[] Image, out int X, out int Y, out int Speed)
+        {
+            int Width = BitConverter.ToInt32(Image, 0), Height = BitConverter.ToInt32(Image, 4);
+            double PixelsPerMm = BitConverter.ToInt32(Image, 8) / 25.4;
+            int Left = Width, Right = -1, Top = -1, Bottom = -1;
+            for (int Row = 0; Row < Height; Row++)
+            {
+                for (int Col = 0; Col < Width; Col++)
+                {
+                    if (Image[ImageHeader + Row * Width + Col] > SheetLevel)
+                    {
+                        Left = Math.Min(Left, Col);
+                        Right = Math.Max(Right, Col);
+                        Top = Top < 0 ? Row : Top;
+                        Bottom = Row;
+                    }
+                }
+            }
+            X = Y = Speed = 0;
+            if (Right < 0)
+            {
+                return EBorderResult.BorderNotFound;
+            }
+            int Quarter = (Right - Left) / 4;
+            if (Math.Abs(this.TopEdge(Image, Left + Quarter) - this.TopEdge(Image, Right - Quarter)) > MaxSkew * 2 * Quarter)
+            {
+                return EBorderResult.BorderSkewed;
+            }
+            double SheetWidth = this.radioA4.Checked ? 210 : 215.9, SheetLength = this.radioA4.Checked ? 297 : 279.4;
+            if (Math.Abs((Right + 1 - Left) / PixelsPerMm - SheetWidth) > SizeTolerance)
+            {
+                return EBorderResult.BorderWrongSize;
+            }
+            X = (int)Math.Round(((Left + Right + 1 - Width) / 2.0 / PixelsPerMm) * 10);
+            Y = (int)Math.Round((Top / PixelsPerMm - SheetTop) * 10);
+            Speed = (int)Math.Round(((Bottom + 1 - Top) / PixelsPerMm / SheetLength - 1) * 1000);
+            return EBorderResult.BorderOK;
+        }
+
+        private int TopEdge(byte[] Image, int Col)
+        {
+            int Width = BitConverter.ToInt32(Image, 0), Row = 0;
+            while (Image[ImageHeader + Row * Width + Col] <= SheetLevel)
+            {
+                Row++;
+            }
+            return Row;
+        }
+
+        /// <summary>
+        /// Averages the three scans in Cal and finds the one farthest from the averages. Where that one lies
+        /// past MaxVarianz (tenths of mm and %), the last scan takes its slot, ScanCount goes back to two and
+        /// the result is false.
+        /// </summary>
+        private static bool AnalyseScans(TAutoCal Cal)
+        {
+            for (int Side = 0; Side < 2; Side++)
+            {
+                Cal.AverageX[Side] = (int)Math.Round((Cal.XValue[Side, 0] + Cal.XValue[Side, 1] + Cal.XValue[Side, 2]) / 3.0);
+                Cal.AverageY[Side] = (int)Math.Round((Cal.YValue[Side, 0] + Cal.YValue[Side, 1] + Cal.YValue[Side, 2]) / 3.0);
+            }
+            Cal.AverageCSpeed = (int)Math.Round((Cal.CSpeedValue[0] + Cal.CSpeedValue[1] + Cal.CSpeedValue[2]) / 3.0);
+            Cal.MaxVarianzIndex = 0;
+            for (int i = 0; i < 3; i++)
+            {
+                double Sum = Math.Pow(Cal.CSpeedValue[i] - Cal.AverageCSpeed, 2);
+                for (int Side = 0; Side < 2; Side++)
+                {
+                    Sum += Math.Pow(Cal.XValue[Side, i] - Cal.AverageX[Side], 2) + Math.Pow(Cal.YValue[Side, i] - Cal.AverageY[Side], 2);
+                }
+                Cal.Varianz[i] = Math.Sqrt(Sum);
+                if (Cal.Varianz[i] > Cal.Varianz[Cal.MaxVarianzIndex])
+                {
+                    Cal.MaxVarianzIndex = i;
+                }
+            }
+            if (Cal.Varianz[Cal.MaxVarianzIndex] <= MaxVarianz)
+            {
+                return true;
+            }
+            for (int Side = 0; Side < 2; Side++)
+            {
+                Cal.XValue[Side, Cal.MaxVarianzIndex] = Cal.XValue[Side, 2];
+                Cal.YValue[Side, Cal.MaxVarianzIndex] = Cal.YValue[Side, 2];
+            }
+            Cal.CSpeedValue[Cal.MaxVarianzIndex] = Cal.CSpeedValue[2];
+            Cal.ScanCount = 2;
+            return false;
+        }
+
+        private void ShowAutoCal()
+        {
+            this.AnalysisBar.Value = this.AutoCal.Percent;
+            this.PercentLabel.Text = this.AutoCal.Percent + " %";
+            this.SetValuesButton.Enabled = this.AutoCal.Percent == 100;
+        }
+
+        private void ScanButton_Click(object sender, EventArgs e)
+        {
+            if (this.AutoCal.ScanCount == 3)
+            {
+                this.RestartButton_Click(sender, e);
+            }
+            byte[][] Sides = this.Scan(EScanMode.CalbrationScan);
+            if (Sides == null)
+            {
+                return;
+            }
+            TAutoCal Cal = new TAutoCal();
+            this.AutoCal.DoCopy(ref Cal);
+            int Slot = Cal.ScanCount, Speed = 0;
+            for (int Side = 0; Side < 2; Side++)
+            {
+                int SideSpeed;
+                EBorderResult Result = this.FindBorder(Sides[Side], out Cal.XValue[Side, Slot], out Cal.YValue[Side, Slot], out SideSpeed);
+                if (Result != EBorderResult.BorderOK)
+                {
+                    MessageBox.Show(string.Format(BorderMessages[(int)Result], Side == 0 ? "front" : "back"), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                Speed += SideSpeed;
+            }
+            Cal.CSpeedValue[Slot] = Speed / 2;
+            Cal.ScanCount++;
+            if (Cal.ScanCount == 3 && !AnalyseScans(Cal))
+            {
+                MessageBox.Show("Scan " + (Cal.MaxVarianzIndex + 1) + " lies too far from the others and was dropped: please scan again.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            Cal.Percent = Cal.ScanCount * 100 / 3;
+            this.AutoCal = Cal;
+            this.ShowAutoCal();
+        }
+
+        private void SetValuesButton_Click(object sender, EventArgs e)
+        {
+            short[] Values = this.ReadCalibration();
+            if (Values == null)
+            {
+                return;
+            }
+            for (int Side = 0; Side < 2; Side++)
+            {
+                Values[2 * Side] += (short)this.AutoCal.AverageX[Side];
+                Values[2 * Side + 1] += (short)this.AutoCal.AverageY[Side];
+            }
+            Values[4] += (short)this.AutoCal.AverageCSpeed;
+            if (this.WriteCalibration(Values))
+            {
+                this.RestartButton_Click(sender, e);
+            }
+        }
+
+        private void RestartButton_Click(object sender, EventArgs e)
+        {
+            this.AutoCal.Clear();
+            this.ShowAutoCal();
+        }
+
+        private void ReadOptionButton_Click(object sender, EventArgs e)
+        {
+            byte[] Block = new byte[OptionBlockSize];
+            if (!this.VendorRequest(ReqOptions, false, Block))
+            {
+                return;
+            }
+            uint Id = BitConverter.ToUInt32(Block, 0), Sum = 0;
+            for (uint Rest = Id; Rest > 0; Rest /= 10)
+            {
+                Sum += Rest % 10;
+            }
+            this.tOptionID.Text = Id.ToString("00000000") + "-" + Sum % 10;
+            this.lRDays.Text = BitConverter.ToInt32(Block, 4).ToString();
+            this.lRScans.Text = BitConverter.ToInt32(Block, 8).ToString();
+            this.lOTime.Text = BitConverter.ToInt32(Block, 12) + " h";
+            this.lLScans.Text = BitConverter.ToInt32(Block, 16).ToString();
+            this.ClearTempButton.Visible = this.ClearTempButton.Enabled = Block[20] != 0;
+            this.ClearCounterButton.Visible = this.ClearCounterButton.Enabled = Block[20] != 0;
+            this.dataGridView1.Rows.Clear();
+            for (int i = 0; i < Block[21]; i++)
+            {
+                int At = 22 + i * 19;
+                this.dataGridView1.Rows.Add(Encoding.ASCII.GetString(Block, At, 16).TrimEnd('\0'),
+                    Block[At + 16] != 0 ? "yes" : "no", Block[At + 17] != 0 ? "yes" : "no", Block[At + 18] != 0 ? "yes" : "no");
+            }
+        }
+
+        private void SetCodeText_TextChanged(object sender, EventArgs e)
+        {
+            string Chars = new string(this.SetCodeText.Text.ToUpperInvariant().Where(char.IsLetterOrDigit).Take(25).ToArray());
+            string Code = string.Join("-", Enumerable.Range(0, (Chars.Length + 4) / 5).Select(i => Chars.Substring(5 * i, Math.Min(5, Chars.Length - 5 * i))));
+            if (Code != this.SetCodeText.Text)
+            {
+                this.SetCodeText.Text = Code;
+                this.SetCodeText.SelectionStart = Code.Length;
+            }
+        }
+
+        private void SetCodeButton_Click(object sender, EventArgs e)
+        {
+            if (this.SetCodeText.Text.Length != this.SetCodeText.MaxLength)
+            {
+                MessageBox.Show("An option code has five groups of five letters or digits.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            byte[] Answer = new byte[1];
+            if (!this.VendorRequest(ReqOptionCode, true, Encoding.ASCII.GetBytes(this.SetCodeText.Text.Replace("-", "")))
+                || !this.VendorRequest(ReqOptionCode, false, Answer))
+            {
+                return;
+            }
+            MessageBox.Show(Answer[0] != 0 ? "The scanner accepted the option code." : "The scanner refused the option code.", this.Text);
+            this.ReadOptionButton_Click(sender, e);
+        }
+
+        private void ClearTempButton_Click(object sender, EventArgs e)
+        {
+            if (this.VendorRequest(ReqClearTemp, true, new byte[0]))
+            {
+                this.ReadOptionButton_Click(sender, e);
+            }
+        }
+
+        private void ClearLifeTimeButton_Click(object sender, EventArgs e)
+        {
+            if (this.VendorRequest(ReqClearCounter, true, new byte[0]))
+            {
+                this.ReadOptionButton_Click(sender, e);
+            }
+        }
+
+        /// <summary>
+        /// Reads the store of the Settings page shown from the scanner into Data, or writes Data into it,
+        /// block by block.
+        /// </summary>
+        private bool TransferStore(byte[] Data, bool ToDevice)
+        {
+            int Store = this.SettingsTabControl.SelectedIndex;
+            byte[] Block = new byte[StoreBlockSize];
+            for (int i = 0; i * StoreBlockSize < Data.Length; i++)
+            {
+                Array.Copy(Data, i * StoreBlockSize, Block, 0, StoreBlockSize);
+                if (!this.VendorRequest(StoreRequests[Store], ToDevice, Block, 0, (ushort)i))
+                {
+                    return false;
+                }
+                Array.Copy(Block, 0, Data, i * StoreBlockSize, StoreBlockSize);
+                if (this.StoreProgress[Store] != null)
+                {
+                    this.StoreProgress[Store].Value = i + 1;
+                }
+            }
+            return true;
+        }
+
+        private int StoreSize()
+        {
+            ProgressBar Progress = this.StoreProgress[this.SettingsTabControl.SelectedIndex];
+            return (Progress == null ? IdBoardBlocks : Progress.Maximum) * StoreBlockSize;
+        }
+
+        /// <summary>
+        /// Saves the store of the Settings page shown to FileName.
+        /// </summary>
+        internal void SaveSettings(string FileName)
+        {
+            SettingsFile File = new SettingsFile();
+            File.Store = StoreNames[this.SettingsTabControl.SelectedIndex];
+            File.Data = new byte[this.StoreSize()];
+            if (this.TransferStore(File.Data, false))
+            {
+                using (StreamWriter Writer = new StreamWriter(FileName))
+                {
+                    new XmlSerializer(typeof(SettingsFile)).Serialize(Writer, File);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Loads FileName into the store of the Settings page shown. Unless CloneBox is checked, the ID-Board
+        /// keeps its own identity, its serial number and option id.
+        /// </summary>
+        internal void LoadSettings(string FileName)
+        {
+            string Store = StoreNames[this.SettingsTabControl.SelectedIndex];
+            SettingsFile File = null;
+            try
+            {
+                using (StreamReader Reader = new StreamReader(FileName))
+                {
+                    File = (SettingsFile)new XmlSerializer(typeof(SettingsFile)).Deserialize(Reader);
+                }
+            }
+            catch (InvalidOperationException)
+            {
+            }
+            if (File == null || File.Store != Store || File.Data == null || File.Data.Length != this.StoreSize())
+            {
+                MessageBox.Show(FileName + " doesn't hold " + Store + " settings.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (Store == StoreNames[0] && !this.CloneBox.Checked)
+            {
+                byte[] Own = new byte[File.Data.Length];
+                if (!this.TransferStore(Own, false))
+                {
+                    return;
+                }
+                Array.Copy(Own, File.Data, IdentityLength);
+            }
+            this.TransferStore(File.Data, true);
+        }
+
+        private void SaveSettingsButton_Click(object sender, EventArgs e)
+        {
+            if (this.ScannerConnected() && this.SaveSettingsDialog.ShowDialog() == DialogResult.OK)
+            {
+                this.SaveSettings(this.SaveSettingsDialog.FileName);
+            }
+        }
+
+        private void LoadSettingsButton_Click(object sender, EventArgs e)
+        {
+            if (this.ScannerConnected() && this.LoadSettingsDialog.ShowDialog() == DialogResult.OK)
+            {
+                this.LoadSettings(this.LoadSettingsDialog.FileName);
+            }
+        }
+
+        private void IccGammaSaveButton_Click(object sender, EventArgs e)
+        {
+            this.SaveSettingsButton_Click(sender, e);
+        }
+
+        private void IccGammaLoadButton_Click(object sender, EventArgs e)
+        {
+            this.LoadSettingsButton_Click(sender, e);
+        }
+
+        private void SaveDisplaySettingsButton_Click(object sender, EventArgs e)
+        {
+            this.SaveSettingsButton_Click(sender, e);
+        }
+
+        private void LoadDisplaySettingsButton_Click(object sender, EventArgs e)
+        {
+            this.LoadSettingsButton_Click(sender, e);
+        }
+
+        private void SettingsTabControl_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.EBoxProgress.Value = 0;
+            this.DisplayProgress.Value = 0;
+        }
+
+        private void PathButton_Click(object sender, EventArgs e)
+        {
+            if (this.folderBrowserTestScan.ShowDialog() == DialogResult.OK)
+            {
+                this.PathTextBox.Text = this.folderBrowserTestScan.SelectedPath;
+            }
+        }
+
+        private static Bitmap ToBitmap(byte[] Image)
+        {
+            int Width = BitConverter.ToInt32(Image, 0), Height = BitConverter.ToInt32(Image, 4);
+            Bitmap Bmp = new Bitmap(Width, Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            System.Drawing.Imaging.BitmapData Data = Bmp.LockBits(new Rectangle(0, 0, Width, Height),
+                System.Drawing.Imaging.ImageLockMode.WriteOnly, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            byte[] Line = new byte[Data.Stride];
+            for (int Row = 0; Row < Height; Row++)
+            {
+                for (int Col = 0; Col < Width; Col++)
+                {
+                    Line[3 * Col] = Line[3 * Col + 1] = Line[3 * Col + 2] = Image[ImageHeader + Row * Width + Col];
+                }
+                System.Runtime.InteropServices.Marshal.Copy(Line, 0, Data.Scan0 + Row * Data.Stride, Line.Length);
+            }
+            Bmp.UnlockBits(Data);
+            return Bmp;
+        }
+
+        private void TestScanButton_Click(object sender, EventArgs e)
+        {
+            byte[][] Sides = this.Scan(EScanMode.TestScan);
+            if (Sides == null)
+            {
+                return;
+            }
+            this.FrontView.img = ToBitmap(Sides[0]);
+            this.BackView.img = ToBitmap(Sides[1]);
+            this.FitView(ref this.FrontView);
+            this.FitView(ref this.BackView);
+            string Folder = this.PathTextBox.Text;
+            if (Folder.Length == 0)
+            {
+                return;
+            }
+            if (!Directory.Exists(Folder))
+            {
+                MessageBox.Show("The folder " + Folder + " doesn't exist: the images are not saved.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            int Number = 1;
+            while (File.Exists(Path.Combine(Folder, "TestScan" + Number + "_Front.png")))
+            {
+                Number++;
+            }
+            this.FrontView.img.Save(Path.Combine(Folder, "TestScan" + Number + "_Front.png"), System.Drawing.Imaging.ImageFormat.Png);
+            this.BackView.img.Save(Path.Combine(Folder, "TestScan" + Number + "_Back.png"), System.Drawing.Imaging.ImageFormat.Png);
+        }
+
+        private void FitView(ref ViewSection View)
+        {
+            if (View.img != null)
+            {
+                View.Zoom = Math.Min((double)View.DrawArea.Width / View.img.Width, (double)View.DrawArea.Height / View.img.Height);
+                View.ImgPoint = new Point((int)(View.DrawArea.Width - View.img.Width * View.Zoom) / 2,
+                    (int)(View.DrawArea.Height - View.img.Height * View.Zoom) / 2);
+                View.DrawArea.Invalidate();
+            }
+        }
+
+        private void PaintView(ref ViewSection View, PaintEventArgs e)
+        {
+            if (View.img != null)
+            {
+                e.Graphics.DrawImage(View.img, View.ImgPoint.X, View.ImgPoint.Y, (float)(View.img.Width * View.Zoom), (float)(View.img.Height * View.Zoom));
+            }
+        }
+
+        /// <summary>
+        /// Zooms in or out by a fixed step, keeping the point of the image under the pointer in place.
+        /// </summary>
+        private void ZoomView(ref ViewSection View, MouseEventArgs e)
+        {
+            if (View.img != null)
+            {
+                double Factor = e.Delta > 0 ? 1.25 : 0.8;
+                View.Zoom *= Factor;
+                View.ImgPoint = new Point((int)(e.X - (e.X - View.ImgPoint.X) * Factor), (int)(e.Y - (e.Y - View.ImgPoint.Y) * Factor));
+                View.DrawArea.Invalidate();
+            }
+        }
+
+        private void DragView(ref ViewSection View, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+            {
+                View.ImgPoint.Offset(e.X - this.DragPoint.X, e.Y - this.DragPoint.Y);
+                this.DragPoint = e.Location;
+                View.DrawArea.Invalidate();
+            }
+        }
+
+        private void FrontPictureBox_Paint(object sender, PaintEventArgs e)
+        {
+            this.PaintView(ref this.FrontView, e);
+        }
+
+        private void FrontPictureBox_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            this.FitView(ref this.FrontView);
+        }
+
+        private void FrontPictureBox_MouseDown(object sender, MouseEventArgs e)
+        {
+            this.DragPoint = e.Location;
+        }
+
+        private void FrontPictureBox_MouseMove(object sender, MouseEventArgs e)
+        {
+            this.DragView(ref this.FrontView, e);
+        }
+
+        private void FrontPictureBox_MouseWheel(object sender, MouseEventArgs e)
+        {
+            this.ZoomView(ref this.FrontView, e);
+        }
+
+        private void BackPictureBox_Paint(object sender, PaintEventArgs e)
+        {
+            this.PaintView(ref this.BackView, e);
+        }
+
+        private void BackPictureBox_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            this.FitView(ref this.BackView);
+        }
+
+        private void BackPictureBox_MouseDown(object sender, MouseEventArgs e)
+        {
+            this.DragPoint = e.Location;
+        }
+
+        private void BackPictureBox_MouseMove(object sender, MouseEventArgs e)
+        {
+            this.DragView(ref this.BackView, e);
+        }
+
+        private void BackPictureBox_MouseWheel(object sender, MouseEventArgs e)
+        {
+            this.ZoomView(ref this.BackView, e);
+        }
+
+        private void SpeedButtonClick(object sender, EventArgs e)
+        {
+            if (this.SpeedThread != null)
+            {
+                this.StopSpeedTest();
+                return;
+            }
+            if (this.WriteFileBox.Checked && this.WriteFileName.Text.Length == 0)
+            {
+                MessageBox.Show("Choose the file to write first.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (!this.ScannerConnected())
+            {
+                return;
+            }
+            try
+            {
+                this.SpeedFile = this.WriteFileBox.Checked ? new FileStream(this.WriteFileName.Text, FileMode.Create) : null;
+            }
+            catch (Exception Ex)
+            {
+                MessageBox.Show(Ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (!this.VendorRequest(ReqSpeedTest, true, new byte[0], 1))
+            {
+                if (this.SpeedFile != null)
+                {
+                    this.SpeedFile.Close();
+                }
+                return;
+            }
+            this.SpeedBytes = this.SpeedLastBytes = 0;
+            this.SpeedLastSeconds = 0;
+            this.SpeedWatch = System.Diagnostics.Stopwatch.StartNew();
+            this.SpeedRunning = true;
+            this.SpeedThread = new Thread(this.SpeedWorker);
+            this.SpeedThread.IsBackground = true;
+            this.SpeedThread.Start();
+            this.SpeedTimer.Start();
+            this.FileTimer.Enabled = this.SpeedFile != null;
+            this.SpeedButton.Text = "Stop";
+        }
+
+        private void SpeedWorker()
+        {
+            byte[] Block = new byte[SpeedBlockSize];
+            while (this.SpeedRunning && this.BulkRead(Block, 0))
+            {
+                if (this.SpeedFile != null)
+                {
+                    this.SpeedFile.Write(Block, 0, Block.Length);
+                }
+                Interlocked.Add(ref this.SpeedBytes, Block.Length);
+            }
+        }
+
+        private void StopSpeedTest()
+        {
+            if (this.SpeedThread == null)
+            {
+                return;
+            }
+            this.SpeedRunning = false;
+            this.SpeedThread.Join();
+            this.SpeedThread = null;
+            this.SpeedTimer.Stop();
+            this.FileTimer.Stop();
+            if (this.SpeedFile != null)
+            {
+                this.SpeedFile.Close();
+                this.SpeedFile = null;
+                this.FileTimer_Tick(this, EventArgs.Empty);
+            }
+            if (this.Scanner != null)
+            {
+                this.VendorRequest(ReqSpeedTest, true, new byte[0], 0);
+            }
+            this.SpeedButton.Text = "Start";
+        }
+
+        private void SpeedTimer_Tick(object sender, EventArgs e)
+        {
+            long Bytes = Interlocked.Read(ref this.SpeedBytes);
+            double Seconds = this.SpeedWatch.Elapsed.TotalSeconds;
+            this.SpeedTextBox.Text = ((Bytes - this.SpeedLastBytes) / (Seconds - this.SpeedLastSeconds) / MegaByte).ToString("0.0") + " MB/s";
+            this.AverageSpeedBox.Text = "Average: " + (Bytes / Seconds / MegaByte).ToString("0.0") + " MB/s";
+            this.Laufzeit.Text = this.SpeedWatch.Elapsed.ToString(@"hh\:mm\:ss");
+            this.SpeedLastBytes = Bytes;
+            this.SpeedLastSeconds = Seconds;
+        }
+
+        private void FileTimer_Tick(object sender, EventArgs e)
+        {
+            long Size = File.Exists(this.WriteFileName.Text) ? new FileInfo(this.WriteFileName.Text).Length : 0;
+            this.SizeLabel.Text = "( " + (Size / MegaByte).ToString("0") + " MB )";
+        }
+
+        private void label14_Click(object sender, EventArgs e)
+        {
+            this.FileTimer_Tick(sender, e);
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            if (this.WriteFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                this.WriteFileName.Text = this.WriteFileDialog.FileName;
+            }
+        }
+
+        private void groupBox3_Leave(object sender, EventArgs e)
+        {
+            this.StopSpeedTest();
+        }
+
+        private void SensorButton_Click(object sender, EventArgs e)
+        {
+            if (this.SensorTimer.Enabled)
+            {
+                this.StopSensors();
+            }
+            else if (this.ScannerConnected())
+            {
+                this.SensorTimer.Start();
+                this.SensorButton.Text = "Stop";
+            }
+        }
+
+        private void StopSensors()
+        {
+            this.SensorTimer.Stop();
+            this.SensorButton.Text = "Start";
+        }
+
+        /// <summary>
+        /// Reads the sensor block: the 28 digital sensors in the order of SensorPanels, the 5 ultrasonic states,
+        /// the 11 analog values in mV (16 bits each), the patch code value, the 4 staple values (16 bits each).
+        /// </summary>
+        private void SensorTimer_Tick(object sender, EventArgs e)
+        {
+            this.SensorTimer.Stop();
+            byte[] Block = new byte[64];
+            if (!this.VendorRequest(ReqSensors, false, Block))
+            {
+                this.StopSensors();
+                return;
+            }
+            for (int i = 0; i < this.SensorPanels.Length; i++)
+            {
+                this.SensorPanels[i].BackColor = Block[i] == 0 ? Color.LimeGreen : Color.Red;
+            }
+            for (int i = 0; i < this.UltrasonicPanels.Length; i++)
+            {
+                this.UltrasonicPanels[i].BackColor = UltrasonicColors[Block[28 + i]];
+            }
+            for (int i = 0; i < this.AnalogBoxes.Length; i++)
+            {
+                this.AnalogBoxes[i].Text = (BitConverter.ToUInt16(Block, 33 + 2 * i) / 1000.0).ToString("0.00");
+            }
+            this.PatchMiddle.Text = Block[55].ToString();
+            for (int i = 0; i < 4; i++)
+            {
+                int Value = BitConverter.ToUInt16(Block, 56 + 2 * i);
+                this.StapleGroupBox.Controls["Staple" + (i + 1) + "Box"].Text = Value.ToString();
+                this.StapleGroupBox.Controls["Staple" + (i + 1) + "panel"].BackColor = Value < StapleThreshold ? Color.LimeGreen : Color.Red;
+            }
+            this.SensorTimer.Start();
         }
     }
 }
