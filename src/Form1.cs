@@ -3252,6 +3252,11 @@ namespace AlsaRix
             {
                 return;
             }
+            if (this.FrontView.img != null)
+            {
+                this.FrontView.img.Dispose();
+                this.BackView.img.Dispose();
+            }
             this.FrontView.img = ToBitmap(Sides[0]);
             this.BackView.img = ToBitmap(Sides[1]);
             this.FitView(ref this.FrontView);
